@@ -26,6 +26,8 @@ public class Score : MonoBehaviour {
 		if ((GameManager.gameOver == false && GameManager.gameStart == false) || (GameManager.gameOver == true && GameManager.gameStart == false)) {
 			if(score>PlayerPrefs.GetInt("HighScore"))
 			{PlayerPrefs.SetInt("HighScore",score);}
+			if(GameManager.taps>PlayerPrefs.GetInt("highestTaps"))
+			{PlayerPrefs.SetInt("highestTaps",GameManager.taps);}
 			toSmoothY = 12f;
 		}
 

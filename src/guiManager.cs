@@ -40,7 +40,7 @@ public class guiManager : MonoBehaviour {
 		AudioSource.PlayClipAtPoint (click,Camera.main.transform.position);
 		GameManager.gameOver=false;
 		GameManager.gameStart=false;
-		GameManager.score=0;
+		Score.score=0;
 		GameManager.taps=0;
 		bird.jumponce=true;
 		}
@@ -61,8 +61,8 @@ public class guiManager : MonoBehaviour {
 			MyCustomSkin.GetStyle("font").fontSize=Screen.height/18;
 			// The shadow label is drawn first, one pixel right and down, so the main label covers
 			// it.
-			GUI.Label(new Rect(Screen.width/2+1,Screen.height/6+1,100,20),GameManager.score.ToString(),MyCustomSkin2.GetStyle("font"));
-			GUI.Label(new Rect(Screen.width/2,Screen.height/6,100,20),GameManager.score.ToString(),MyCustomSkin.GetStyle("font"));
+			GUI.Label(new Rect(Screen.width/2+1,Screen.height/6+1,100,20),Score.score.ToString(),MyCustomSkin2.GetStyle("font"));
+			GUI.Label(new Rect(Screen.width/2,Screen.height/6,100,20),Score.score.ToString(),MyCustomSkin.GetStyle("font"));
 		}
 
 
@@ -78,33 +78,33 @@ public class guiManager : MonoBehaviour {
 			
 			// Medals come in bands of 10 points: 0-9 gets medal0, up to 60 and above for medal6.
 			// Exactly one branch matches any score, and negative scores get medal0.
-			if(GameManager.score<10)
+			if(Score.score<10)
 			{
 				// Xoffset/0.23 is about 4.35 times Xoffset, which is about 391 px on a 1080-wide
 				// screen.
 				GUI.DrawTexture(new Rect(Xoffset/(0.23f),Yoffset/(0.8f),boardWidth/3.2f,boardHeight/2),medal0);
 			}
-			if(GameManager.score<20 && GameManager.score>=10)
+			if(Score.score<20 && Score.score>=10)
 			{
 				GUI.DrawTexture(new Rect(Xoffset/(0.23f),Yoffset/(0.8f),boardWidth/3.2f,boardHeight/2),medal1);
 			}	
-			if(GameManager.score<30 && GameManager.score>=20)
+			if(Score.score<30 && Score.score>=20)
 			{
 				GUI.DrawTexture(new Rect(Xoffset/(0.23f),Yoffset/(0.8f),boardWidth/3.2f,boardHeight/2),medal2);
 			}	
-			if(GameManager.score<40 && GameManager.score>=30)
+			if(Score.score<40 && Score.score>=30)
 			{
 				GUI.DrawTexture(new Rect(Xoffset/(0.23f),Yoffset/(0.8f),boardWidth/3.2f,boardHeight/2),medal3);
 			}
-			if(GameManager.score<50 && GameManager.score>=40)
+			if(Score.score<50 && Score.score>=40)
 			{
 				GUI.DrawTexture(new Rect(Xoffset/(0.23f),Yoffset/(0.8f),boardWidth/3.2f,boardHeight/2),medal4);
 			}
-			if(GameManager.score<60 && GameManager.score>=50)
+			if(Score.score<60 && Score.score>=50)
 			{
 				GUI.DrawTexture(new Rect(Xoffset/(0.23f),Yoffset/(0.8f),boardWidth/3.2f,boardHeight/2),medal5);
 			}	
-			if(GameManager.score>=60)
+			if(Score.score>=60)
 			{
 				GUI.DrawTexture(new Rect(Xoffset/(0.23f),Yoffset/(0.8f),boardWidth/3.2f,boardHeight/2),medal6);
 			}
@@ -118,8 +118,8 @@ public class guiManager : MonoBehaviour {
 			GUI.Label(new Rect(Screen.width/1.45f,Screen.height/2.11f,100,20),GameManager.taps.ToString(),MyCustomSkin.GetStyle("font") );
 			GUI.Label(new Rect(Screen.width/1.45f,Screen.height/1.83f,100,20),PlayerPrefs.GetInt("highestTaps").ToString(),MyCustomSkin.GetStyle("font") );
 			
-			GUI.Label(new Rect(Screen.width/8,Screen.height/2.11f,100,20),GameManager.score.ToString(),MyCustomSkin.GetStyle("font") );
-			GUI.Label(new Rect(Screen.width/8,Screen.height/1.83f,100,20),PlayerPrefs.GetInt("highscore").ToString(),MyCustomSkin.GetStyle("font") );
+			GUI.Label(new Rect(Screen.width/8,Screen.height/2.11f,100,20),Score.score.ToString(),MyCustomSkin.GetStyle("font") );
+			GUI.Label(new Rect(Screen.width/8,Screen.height/1.83f,100,20),PlayerPrefs.GetInt("HighScore").ToString(),MyCustomSkin.GetStyle("font") );
 		
 			
 			// Resets the same fields as the Space key, and also waiter.
@@ -128,7 +128,7 @@ public class guiManager : MonoBehaviour {
 				AudioSource.PlayClipAtPoint (click,Camera.main.transform.position);
 				GameManager.gameOver=false;
 				GameManager.gameStart=false;
-				GameManager.score=0;
+				Score.score=0;
 				GameManager.taps=0;
 				bird.jumponce=true;
 				waiter=false;
@@ -157,7 +157,7 @@ public class guiManager : MonoBehaviour {
 		if(result){
 			Social.CreateLeaderboard();
 			Social.CreateAchievement().id = "YOUR_LEADERBOARD_ID";
-			Social.ReportScore( PlayerPrefs.GetInt("highscore"), "YOUR_LEADERBOARD_ID", OnSubmit);
+			Social.ReportScore( PlayerPrefs.GetInt("HighScore"), "YOUR_LEADERBOARD_ID", OnSubmit);
 			
 		} else {
 			Debug.Log ("Authentication Failed");

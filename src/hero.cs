@@ -77,6 +77,14 @@ public class hero : MonoBehaviour {
 				if (GameManager.gameStart && !GameManager.gameOver) 
 				{
 						
+						// Each touch that begins during the round counts as a tap.
+						for (int i = 0; i < Input.touchCount; i++) 
+						{
+								if (Input.GetTouch(i).phase == TouchPhase.Began) 
+								{
+										GameManager.taps++;
+								}
+						}
 
 						if (Input.touchCount == 1) 
 						{
@@ -236,6 +244,7 @@ public class hero : MonoBehaviour {
 
 				GameManager.gameOver = true;
 				GameManager.gameStart = false;
+				guiManager.waiter = true;
 		}
 
 		private IEnumerator Adwait(float timer)

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class bird : MonoBehaviour {
+
+	public static bool jumponce;
+}
