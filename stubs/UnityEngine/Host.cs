@@ -65,7 +65,7 @@ namespace UnityEngine {
 			}
 		}
 
-		internal static IEnumerable<Collider2D> Colliders () {
+		internal static List<Collider2D> Colliders () {
 			return objects.SelectMany (o => o.components.OfType<Collider2D> ()).Where (c => c.enabled).ToList ();
 		}
 
@@ -75,7 +75,7 @@ namespace UnityEngine {
 
 		/// <summary>OnTriggerEnter2D on both objects when two enabled boxes begin to overlap.</summary>
 		private static void Triggers () {
-			List<Collider2D> colliders = Colliders ().ToList ();
+			List<Collider2D> colliders = Colliders ();
 			HashSet<Tuple<Collider2D, Collider2D>> now = new HashSet<Tuple<Collider2D, Collider2D>> ();
 			for (int i = 0; i < colliders.Count; i++) {
 				for (int j = i + 1; j < colliders.Count; j++) {
