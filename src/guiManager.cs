@@ -33,8 +33,7 @@ public class guiManager : MonoBehaviour {
 	}
 	void Update()
 	{
-		// Space restarts without checking waiter and leaves waiter as it is. The play button also
-		// clears waiter.
+		// Space restarts without checking waiter, and clears the same fields as the play button.
 		if(GameManager.gameOver && Input.GetKeyUp(KeyCode.Space) )
 		{
 		AudioSource.PlayClipAtPoint (click,Camera.main.transform.position);
@@ -43,6 +42,7 @@ public class guiManager : MonoBehaviour {
 		Score.score=0;
 		GameManager.taps=0;
 		bird.jumponce=true;
+		waiter=false;
 		}
 	}
 	
@@ -122,7 +122,7 @@ public class guiManager : MonoBehaviour {
 			GUI.Label(new Rect(Screen.width/8,Screen.height/1.83f,100,20),PlayerPrefs.GetInt("HighScore").ToString(),MyCustomSkin.GetStyle("font") );
 		
 			
-			// Resets the same fields as the Space key, and also waiter.
+			// Resets the same fields as the Space key.
 			if(GUI.Button(new Rect(Screen.width/5.4f,Screen.height/1.6f+2f,Screen.width/4,Screen.height/10),string.Empty,MyCustomSkin.GetStyle("play")))
 			{
 				AudioSource.PlayClipAtPoint (click,Camera.main.transform.position);

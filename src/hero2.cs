@@ -123,9 +123,10 @@ public class hero2 : MonoBehaviour {
 		{
 				if (GameManager.gameStart && !GameManager.gameOver && Other.gameObject.tag == "Enemy") 
 				{
-						// This only clears gameStart. gameOver is not set, so the play branches
-						// stop and spawning halts.
+						// Ends the round at once, as hero does 2 s after its crash.
 						GameManager.gameStart = false;
+						GameManager.gameOver = true;
+						guiManager.waiter = true;
 					
 						
 				}

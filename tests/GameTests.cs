@@ -253,8 +253,9 @@ public class GameTests {
 		GameObject enemy = new GameObject ("enemy") { tag = "Enemy" };
 		enemy.AddComponent<Collider2D> ();
 		enemy.transform.position = Find ("hero2").transform.position;
-		Session.Run ("wait 0.1");
-		Assert.False (GameManager.gameStart || GameManager.gameOver);
+		Session.Run ("wait 3");
+		Assert.True (GameManager.gameOver && guiManager.waiter && !GameManager.gameStart);
+		Assert.Equal (3f, Find ("title").transform.position.y, 1);
 	}
 
 	[Fact]
