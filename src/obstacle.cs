@@ -19,8 +19,7 @@ public class obstacle : MonoBehaviour {
 		// The timer resets to 0, so time past delayTime is dropped.
 		if(respawnTimer>delayTime)
 		{
-			Vector3 pos=new Vector3(transform.position.x,transform.position.y,transform.position.z);
-			Instantiate(pipes,pos,transform.rotation);
+			Instantiate(pipes,transform.position,transform.rotation);
 			respawnTimer=0;
 		}
 	}

@@ -17,7 +17,7 @@ public class spawn : MonoBehaviour {
 			respawnTimer+=Time.deltaTime;
 			if(respawnTimer>delayTime)
 			{
-				Object obj=Instantiate(pipes,transform.position,transform.rotation);
+				Instantiate(pipes,transform.position,transform.rotation);
 				respawnTimer=0;
 			}
 				}
